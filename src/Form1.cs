@@ -137,7 +137,7 @@ namespace AmericanizeBritSpeak
 			ExpandWordPairs("cosy", "cozy");
 			ExpandWordPairs("counsellor", "counselor");
 			ExpandWordPairs("counselling", "counseling");
-			ExpandWordPairs("defence", "defense    ");
+			ExpandWordPairs("defence", "defense");
 			ExpandWordPairs("dialler", "dialer");
 			ExpandWordPairs("dialling", "dialing");
 			ExpandWordPairs("dialogue", "dialog");
