@@ -116,7 +116,7 @@ namespace AmericanizeBritSpeak
 			ExpandWordPairs("broncho", "bronco");
 			ExpandWordPairs("caesium", "cesium");
 			ExpandWordPairs("cæsium", "cesium");
-			ExpandWordPairs("chamomile" , "camomile");
+			ExpandWordPairs("camomile" , "chamomile");
 			ExpandWordPairs("cancelled", "canceled");
 			ExpandWordPairs("cancelling", "canceling");
 			ExpandWordPairs("carburettor", "carburetor");
@@ -263,8 +263,8 @@ namespace AmericanizeBritSpeak
 			ExpandWordPairs("realisation","realization");
 			ExpandWordPairs("rigour", "rigor");
 			ExpandWordPairs("routeing", "routing");
-			ExpandWordPairs("savior", "saviour");
-			ExpandWordPairs("savory", "savoury");
+			ExpandWordPairs("saviour", "savior");
+			ExpandWordPairs("savoury", "savory");
 			ExpandWordPairs("sceptic", "skeptic");
 			ExpandWordPairs("scrutinise", "scrutinize");
 			ExpandWordPairs("shew", "show");
@@ -285,13 +285,12 @@ namespace AmericanizeBritSpeak
 			ExpandWordPairs("tumour", "tumor");
 			ExpandWordPairs("urbanisation", "urbanization");
 			ExpandWordPairs("valour", "valor");
-			ExpandWordPairs("vice", "vise");
 			ExpandWordPairs("victual", "vittle");
 			ExpandWordPairs("vigour", "vigor");
 			ExpandWordPairs("vigourous", "vigorous");
 			ExpandWordPairs("vigourously", "vigorously");
-			ExpandWordPairs("whiskey", "whisky");
-			ExpandWordPairs("woolen", "woollen");
+			ExpandWordPairs("whisky", "whiskey");
+			ExpandWordPairs("woollen", "woolen");
 			ExpandWordPairs("yoghurt", "yogurt");
 		}
 		private void button1_Click(object sender, EventArgs e)

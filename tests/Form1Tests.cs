@@ -26,7 +26,7 @@ namespace AmericanizeBritSpeak.Tests
 			WriteDocx(path,
 				new XElement(w + "p", Run("Grey sky over the harbour and the centre. The colour, the armour: the tyre; the theatre-goers")),
 				new XElement(w + "p", Run("My favourite col"), Run("our is bold", new XElement(w + "rPr", new XElement(w + "b")))),
-				new XElement(w + "p", Run("The greyhound ran in the defence of the realm.")));
+				new XElement(w + "p", Run("The vice president's greyhound ran in the defence of the realm.")));
 			byte[] original = File.ReadAllBytes(path);
 			byte[] afterCancel = null;
 			List<string> messages = new List<string>();
@@ -97,7 +97,7 @@ namespace AmericanizeBritSpeak.Tests
 				{
 					"Gray sky over the harbor and the center. The color, the armor: the tire; the theater-goers",
 					"My favorite color is bold",
-					"The greyhound ran in the defense of the realm.",
+					"The vice president's greyhound ran in the defense of the realm.",
 				},
 				paragraphs.Select(p => string.Concat(p.Descendants(w + "t").Select(t => t.Value))));
 			// The split word went into the first run, and the bold run kept its formatting.
