@@ -326,7 +326,7 @@ namespace AmericanizeBritSpeak
 					// The find text is used as a regular expression, so it is escaped first.
 					// Unescaped, " grey." would also match " greyX", because '.' matches any
 					// character.
-					myDoc.ReplaceText(Regex.Escape(britSpelling), (amiSpelling));
+					myDoc.ReplaceText(Regex.Escape(britSpelling), amiSpelling);
 				}
 				// Writes the changes back over the file that was opened, and no copy is kept.
 				myDoc.Save();
